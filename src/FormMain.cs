@@ -94,8 +94,9 @@ namespace 連合会取り込み_第三期対応 {
                 }
 
                 // doExec runs on the UI thread. The form stays responsive only through the
-                // Application.DoEvents calls inside the converter, so the button can be clicked
-                // again while a run is still in progress.
+                // Application.DoEvents calls inside the converter, so the button is disabled
+                // until the run ends and cannot start a second run inside the first.
+                btn変換.Enabled = false;
                 cls変換.doExec(txtフォルダ選択.Text);
                 errMsg = string.Format("{0}", "変換が完了しました。");
                 MessageBox.Show(this, errMsg, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -106,8 +107,9 @@ namespace 連合会取り込み_第三期対応 {
                 MessageBox.Show(this, errMsg, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             } finally {
                 // The cursor is restored on every path, including the early return for empty input
-                // and the error path.
+                // and the error path, and so is the button.
                 this.Cursor = Cursors.Default;
+                btn変換.Enabled = true;
             }
         }
     }
