@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 namespace 連合会取り込み_第三期対応 {
@@ -101,6 +102,26 @@ namespace 連合会取り込み_第三期対応 {
             Assert.Equal(new[] { "1,FKAC131,x", "9" }, 出力("bad.csv"));
             Assert.Equal(new[] { "bad.csv", "other.csv" },
                 Directory.GetFiles(Path.Combine(folder, "変換した連合会ファイル")).Select(Path.GetFileName).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void 変換中にもう一度押しても出力は壊れない() {
+            入力("a.csv", "1,FKAC131,薬局", "2", "3");
+            using (var form = new FormMain())
+            using (var timer = new Timer { Interval = 100 }) {
+                form.Show();
+                form.Controls["txtフォルダ選択"].Text = folder;
+                var button = (Button)form.Controls["btn変換"];
+                // 完了のメッセージボックスを閉じる。
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != form).ToList().ForEach(f => f.Close());
+                timer.Start();
+                // 変換中の Application.DoEvents で二度目のクリックになる。
+                form.BeginInvoke((Action)button.PerformClick);
+
+                button.PerformClick();
+
+                Assert.Equal(new[] { "1,FKAC131,薬局", "2", "3" }, 出力("a.csv"));
+            }
         }
     }
 }
