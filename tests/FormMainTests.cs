@@ -1,6 +1,9 @@
 using System.Windows.Forms;
 using Xunit;
 
+// Mono の Windows Forms は複数のスレッドから同時に使えないので、テストは順に実行する。
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace 連合会取り込み_第三期対応 {
     public class FormMainTests {
         [Fact]
